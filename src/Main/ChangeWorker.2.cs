@@ -1,0 +1,82 @@
+using System;
+using System.ComponentModel;
+using System.Threading;
+using System.Windows;
+using NetworkChanger2.Main.Dto;
+using Microsoft.Win32;
+using NetworkChanger2.Main.Services;
+using NetworkChanger2.Main.Utils;
+
+namespace NetworkChanger2.Main
+{
+    /// <summary>
+    /// One instance is shared by both workers. Network must be set before either worker is started.
+    /// </summary>
+    class ChangeWorker
+    {
+        private BackgroundWorker w;
+
+        public NetworkDto Network { get; set; }
+
+        /// <summary>
+        /// Modification du profil par un thread
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        public void DoModWork(object sender, DoWorkEventArgs e)
+        {
+            // cast pour debug
+            this.w = (BackgroundWorker)sender;
+
+            // Exceptions are caught inside the work method, so progress always reaches 100 and the
+            // completion handler always runs.
+            ChangeCategory(this.Network);
+            this.w.ReportProgress(100);
+        }
+
+        /// <summary>
+        /// Suppression du profil sélectionné par un thread
+        /// </summary>
+        public void DoDelWork(object sender, DoWorkEventArgs e)
+        {
+            // cast pour le debug
+            this.w = (BackgroundWorker)sender;
+            DelProfil(this.Network);
+            this.w.ReportProgress(100);
+        }
+
+        /// <summary>
+        /// Modification d'un profil -> passage de public au privé et inversement
+        /// </summary>
+        /// <param name="network">Le profil réseau à modifier</param>
+        private void ChangeCategory(NetworkDto network)
+        {
+            Thread.Sleep(2000);
+            try{
+                RegistryServices.ModifyCategory(network);
+            }catch(Exception ex)
+            {
+                // This message box is shown from the background thread.
+                MessageBox.Show(ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Suppresion du profil
+        /// </summary>
+        /// <param name="network">Le profil réseau à supprimer</param>
+        private void DelProfil(NetworkDto network)
+        {
+            try
+            {
+                RegistryServices.DeleteCategory(network);
+            }
+            catch(Exception e)
+            {
+                // A failed deletion is only logged, and the list is reloaded afterwards in the
+                // same way as after a success.
+                Console.WriteLine(e.Message);
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using NetworkChanger2.Main.Dto;
+using NetworkChanger2.Main.Services;
+using System;
+using System.ComponentModel;
+
+namespace NetworkChanger2.Main
+{
+    class ChangeWorker
+    {
+        public NetworkDto Network { get; set; }
+
+        /// <summary>
+        /// Runs on a BackgroundWorker thread; progress stops at 80, so any remaining step to 100 is
+        /// left to the completion handler.
+        /// </summary>
+        internal void DoModWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = sender as BackgroundWorker;
+
+            worker.ReportProgress(0);
+            Console.WriteLine("Mod");
+            // The registry is written before the restart so the restarted netprofm service reads
+            // the new name and category.
+            RegistryServices.updateNetworkProfile(Network);
+            worker.ReportProgress(50);
+            // Waits at most 10000 ms for the restart.
+            WinSvcServices.restartService("netprofm", 10000);
+            worker.ReportProgress(80);
+        }
+
+        internal void DoDelWork(object sender, DoWorkEventArgs e)
+        {
+            BackgroundWorker worker = sender as BackgroundWorker;
+            worker.ReportProgress(0);
+            Console.WriteLine("Del");
+            // The return value of the delete is ignored, so the service restarts even if the key
+            // was not removed.
+            RegistryServices.deleteNetworkProfile(Network);
+            worker.ReportProgress(50);
+            WinSvcServices.restartService("netprofm", 10000);
+            worker.ReportProgress(80);
+        }
+    }
+}
