@@ -12,39 +12,8 @@ namespace NetworkChanger2.Main
     /// <summary>
     /// One instance is shared by both workers. Network must be set before either worker is started.
     /// </summary>
-    class ChangeWorker
+    partial class ChangeWorker
     {
-        private BackgroundWorker w;
-
-        public NetworkDto Network { get; set; }
-
-        /// <summary>
-        /// Modification du profil par un thread
-        /// </summary>
-        /// <param name="sender"></param>
-        /// <param name="e"></param>
-        public void DoModWork(object sender, DoWorkEventArgs e)
-        {
-            // cast pour debug
-            this.w = (BackgroundWorker)sender;
-
-            // Exceptions are caught inside the work method, so progress always reaches 100 and the
-            // completion handler always runs.
-            ChangeCategory(this.Network);
-            this.w.ReportProgress(100);
-        }
-
-        /// <summary>
-        /// Suppression du profil sélectionné par un thread
-        /// </summary>
-        public void DoDelWork(object sender, DoWorkEventArgs e)
-        {
-            // cast pour le debug
-            this.w = (BackgroundWorker)sender;
-            DelProfil(this.Network);
-            this.w.ReportProgress(100);
-        }
-
         /// <summary>
         /// Modification d'un profil -> passage de public au privé et inversement
         /// </summary>
@@ -53,7 +22,7 @@ namespace NetworkChanger2.Main
         {
             Thread.Sleep(2000);
             try{
-                RegistryServices.ModifyCategory(network);
+                RegistryServices.updateNetworkProfile(network);
             }catch(Exception ex)
             {
                 // This message box is shown from the background thread.
@@ -69,7 +38,7 @@ namespace NetworkChanger2.Main
         {
             try
             {
-                RegistryServices.DeleteCategory(network);
+                RegistryServices.deleteNetworkProfile(network);
             }
             catch(Exception e)
             {

@@ -5,7 +5,7 @@ using System.ComponentModel;
 
 namespace NetworkChanger2.Main
 {
-    class ChangeWorker
+    partial class ChangeWorker
     {
         public NetworkDto Network { get; set; }
 
@@ -21,7 +21,7 @@ namespace NetworkChanger2.Main
             Console.WriteLine("Mod");
             // The registry is written before the restart so the restarted netprofm service reads
             // the new name and category.
-            RegistryServices.updateNetworkProfile(Network);
+            ChangeCategory(Network);
             worker.ReportProgress(50);
             // Waits at most 10000 ms for the restart.
             WinSvcServices.restartService("netprofm", 10000);
@@ -35,7 +35,7 @@ namespace NetworkChanger2.Main
             Console.WriteLine("Del");
             // The return value of the delete is ignored, so the service restarts even if the key
             // was not removed.
-            RegistryServices.deleteNetworkProfile(Network);
+            DelProfil(Network);
             worker.ReportProgress(50);
             WinSvcServices.restartService("netprofm", 10000);
             worker.ReportProgress(80);

@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace NetworkChanger2.Main.Dto
 {
-    public class NetworkDto
+    public partial class NetworkDto
     {
         private string guid;
 

@@ -2,7 +2,7 @@ using System;
 
 namespace NetworkChanger2.Main.Dto
 {
-    public class NetworkDto
+    public partial class NetworkDto
     {
         /// <summary>
         /// These values are written directly to the registry Category value: 1 is private, 0 is
@@ -11,12 +11,6 @@ namespace NetworkChanger2.Main.Dto
         public const int CATEGORY_PRIV = 1;
         public const int CATEGORY_PUBL = 0;
 
-
-        public int Category { get; set; }
-        public string ProfileName { get; set; }
-        public string Description { get; set; }
-        public DateTime DateLastConnected { get; set; }
-        public DateTime DateCreated { get; set; }
 
         /// <summary>
         /// Full key path including the HKEY_LOCAL_MACHINE prefix, as returned by RegistryKey.Name.
