@@ -8,6 +8,7 @@ using Microsoft.Win32;
 using NetworkChanger2.Main;
 using NetworkChanger2.Main.Dto;
 using NetworkChanger2.Main.Services;
+using NetworkChanger2.Main.Utils;
 using Xunit;
 
 namespace NetworkChanger2.Tests
@@ -19,13 +20,12 @@ namespace NetworkChanger2.Tests
     [Collection("registry")]
     public class RegistryJobsTests : IDisposable
     {
-        const string Profiles = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\NetworkList\Profiles";
+        const string Profiles = @"Microsoft\Windows NT\CurrentVersion\NetworkList\Profiles";
         readonly List<string> guids = new List<string>();
 
-        static RegistryKey LocalMachine()
+        static RegistryKey Software()
         {
-            return RegistryKey.OpenBaseKey(RegistryHive.LocalMachine,
-                Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
+            return RegistryUtils.OpenSubKey(RegistryHive.LocalMachine, "SOFTWARE", true);
         }
 
         static byte[] SystemTime(DateTime d)
@@ -39,7 +39,7 @@ namespace NetworkChanger2.Tests
         {
             string guid = "{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}";
             guids.Add(guid);
-            using (RegistryKey key = LocalMachine().CreateSubKey(Profiles + "\\" + guid))
+            using (RegistryKey key = Software().CreateSubKey(Profiles + "\\" + guid))
             {
                 key.SetValue("ProfileName", name);
                 key.SetValue("Description", description);
@@ -59,7 +59,7 @@ namespace NetworkChanger2.Tests
 
         bool Exists(string guid)
         {
-            using (RegistryKey key = LocalMachine().OpenSubKey(Profiles + "\\" + guid))
+            using (RegistryKey key = Software().OpenSubKey(Profiles + "\\" + guid))
             {
                 return key != null;
             }
@@ -69,7 +69,7 @@ namespace NetworkChanger2.Tests
         {
             foreach (string guid in guids.Where(Exists))
             {
-                LocalMachine().DeleteSubKeyTree(Profiles + "\\" + guid);
+                Software().DeleteSubKeyTree(Profiles + "\\" + guid);
             }
         }
 
@@ -116,7 +116,7 @@ namespace NetworkChanger2.Tests
             string deleted = AddProfile("Gone", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
             var worker = new ChangeWorker
             {
-                Network = new NetworkDto { RegAddress = @"HKEY_LOCAL_MACHINE\" + Profiles + "\\" + deleted }
+                Network = new NetworkDto { RegAddress = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + Profiles + "\\" + deleted }
             };
             var progress = new List<int>();
             var done = new ManualResetEventSlim();
@@ -146,7 +146,7 @@ namespace NetworkChanger2.Tests
             string kept = AddProfile("Kept", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
             var missing = new NetworkDto
             {
-                RegAddress = @"HKEY_LOCAL_MACHINE\" + Profiles + "\\{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}"
+                RegAddress = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + Profiles + "\\{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}"
             };
 
             Assert.False(RegistryServices.deleteNetworkProfile(missing));
