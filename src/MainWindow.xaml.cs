@@ -89,8 +89,12 @@ namespace NetworkChanger2
         {
             progressBar.Value = 100;
             this.taskBarItemInfo.ProgressValue = 0;
-            // The deleted profile is gone from the registry, so the list is rebuilt and selection
-            // falls back to the first entry.
+            // A failed deletion is shown to the user; its profile stays in the list.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+            }
+            // The list is rebuilt from the registry and selection falls back to the first entry.
             this.InitNetwork();
             this.ToggleElements(true);
         }
@@ -163,7 +167,10 @@ namespace NetworkChanger2
                 || e.isThat(this.networkList, "MouseDoubleClick")
                 || e.isThat(this.networkIdCard, "MouseDoubleClick"))
             {
-                ShowModifForm();
+                if (selectedProfil != null)
+                {
+                    ShowModifForm();
+                }
             }
             else if (e.isThat(this.fendefenLink.Name, "Click"))
             {
@@ -217,7 +224,7 @@ namespace NetworkChanger2
             // its own handler raises the handler again, and the category check stops that second
             // pass from starting more work.
             networkChanger.Value = Math.Round(s.Value, MidpointRounding.AwayFromZero);
-            if (networkChanger.Value != selectedProfil.Category)
+            if (selectedProfil != null && networkChanger.Value != selectedProfil.Category)
             {
                 selectedProfil.Category = (int)networkChanger.Value;
                 ChangeNetworkProfil(selectedProfil);
@@ -254,7 +261,9 @@ namespace NetworkChanger2
             {
                 selectedProfil = mw.GetNetwork();
                 ChangeNetworkProfil(selectedProfil);
-                InitNetwork();
+                // The list holds the edited object itself, so it is redrawn rather than re-read
+                // from the registry before the worker has written it.
+                networkList.Items.Refresh();
             }
         }
 

@@ -15,10 +15,14 @@ namespace NetworkChanger2
         static LocalisationHandler loc = LocalisationHandler.instance();
         private NetworkDto Network { get; set; }
         public bool IsValided { get; set; }
+        // Values the profile had when the window opened, put back unless the edits are applied
+        private string originalName;
+        private string originalDescription;
+        private int originalCategory;
 
         /// <summary>
         /// The profile is kept by reference, so edits made in this window change the caller's
-        /// object.
+        /// object; they are undone when the window closes without being applied.
         /// </summary>
         public ModifWindow(NetworkDto network)
         {
@@ -26,6 +30,9 @@ namespace NetworkChanger2
             this.Title = loc.str("modifWindowTitle");
             LocalisationServices.ApplyLoc(mainGrid.Children);
             this.Network = network;
+            this.originalName = network.ProfileName;
+            this.originalDescription = network.Description;
+            this.originalCategory = network.Category;
             this.IsValided = false;
             this.Load();
         }
@@ -135,6 +142,20 @@ namespace NetworkChanger2
         {
             this.IsValided = false;
             this.Close();
+        }
+
+        /// <summary>
+        /// Undo the edits when the window is cancelled or closed
+        /// </summary>
+        protected override void OnClosed(EventArgs e)
+        {
+            if (!this.IsValided)
+            {
+                this.Network.ProfileName = originalName;
+                this.Network.Description = originalDescription;
+                this.Network.Category = originalCategory;
+            }
+            base.OnClosed(e);
         }
     }
 }

@@ -34,17 +34,18 @@ namespace NetworkChanger2.Main
         /// Suppresion du profil
         /// </summary>
         /// <param name="network">Le profil réseau à supprimer</param>
-        private void DelProfil(NetworkDto network)
+        /// <returns>false si le profil n'a pas été supprimé</returns>
+        private bool DelProfil(NetworkDto network)
         {
             try
             {
-                RegistryServices.deleteNetworkProfile(network);
+                return RegistryServices.deleteNetworkProfile(network);
             }
             catch(Exception e)
             {
-                // A failed deletion is only logged, and the list is reloaded afterwards in the
-                // same way as after a success.
+                // A failed deletion is logged, then reported to the caller as false.
                 Console.WriteLine(e.Message);
+                return false;
             }
         }
     }

@@ -1,5 +1,6 @@
 using NetworkChanger2.Main.Dto;
 using NetworkChanger2.Main.Services;
+using NetworkChanger2.Main.Utils;
 using System;
 using System.ComponentModel;
 
@@ -33,9 +34,11 @@ namespace NetworkChanger2.Main
             BackgroundWorker worker = sender as BackgroundWorker;
             worker.ReportProgress(0);
             Console.WriteLine("Del");
-            // The return value of the delete is ignored, so the service restarts even if the key
-            // was not removed.
-            DelProfil(Network);
+            // A failed delete ends the work with an error, before the service is restarted.
+            if (!DelProfil(Network))
+            {
+                throw new Exception(LocalisationHandler.instance().str("delProfilError"));
+            }
             worker.ReportProgress(50);
             WinSvcServices.restartService("netprofm", 10000);
             worker.ReportProgress(80);

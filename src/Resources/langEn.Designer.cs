@@ -57,6 +57,15 @@ namespace NetworkChanger2.Resources {
         }
         
         /// <summary>
+        ///   Recherche une chaîne localisée semblable à The network profile could not be deleted.
+        /// </summary>
+        internal static string delProfilError {
+            get {
+                return ResourceManager.GetString("delProfilError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Recherche une chaîne localisée semblable à this means the device is connected to a network that you trust and want your system to be discoverable. This setting is most appropriate for work or home networks..
         /// </summary>
         internal static string explicationRPriv {

@@ -57,6 +57,15 @@ namespace NetworkChanger2.Resources {
         }
         
         /// <summary>
+        ///   Recherche une chaîne localisée semblable à Le profil réseau n&apos;a pas pu être supprimé.
+        /// </summary>
+        internal static string delProfilError {
+            get {
+                return ResourceManager.GetString("delProfilError", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Recherche une chaîne localisée semblable à Vous devez être connecté à un réseau que vous connaissez et en faisant confiance pour le choisir. Ce réglage s&apos;adapte plutot aux reseaux domestique/professionnel..
         /// </summary>
         internal static string explicationRPriv {

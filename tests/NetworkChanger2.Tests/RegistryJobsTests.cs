@@ -109,47 +109,59 @@ namespace NetworkChanger2.Tests
             Assert.Equal(NetworkDto.NETWORK_CATEGORY_PRIVATE, reread.Category);
         }
 
-        [Fact]
-        public void DeleteWorkerRemovesTheProfileKey()
+        /// <summary>
+        /// Runs DoDelWork as MainWindow does, but outside any synchronization context so that the
+        /// events reach the thread pool. Returns the worker's error and the progress it reported.
+        /// </summary>
+        static Exception RunDelWorker(NetworkDto network, out int[] progress)
         {
-            string kept = AddProfile("Kept", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
-            string deleted = AddProfile("Gone", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
-            var worker = new ChangeWorker
-            {
-                Network = new NetworkDto { RegAddress = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + Profiles + "\\" + deleted }
-            };
-            var progress = new List<int>();
+            var worker = new ChangeWorker { Network = network };
+            var reported = new List<int>();
             var done = new ManualResetEventSlim();
             Exception error = null;
-
-            // As MainWindow does, but outside any synchronization context so that the events
-            // reach this thread pool.
             Task.Run(() =>
             {
                 var bw = new BackgroundWorker { WorkerReportsProgress = true };
                 bw.DoWork += worker.DoDelWork;
-                bw.ProgressChanged += (s, e) => { lock (progress) progress.Add(e.ProgressPercentage); };
+                bw.ProgressChanged += (s, e) => { lock (reported) reported.Add(e.ProgressPercentage); };
                 bw.RunWorkerCompleted += (s, e) => { error = e.Error; done.Set(); };
                 bw.RunWorkerAsync();
             });
 
             Assert.True(done.Wait(TimeSpan.FromSeconds(30)));
-            Assert.Null(error);
-            Assert.False(Exists(deleted));
-            Assert.True(Exists(kept));
-            lock (progress) Assert.Equal(new[] { 0, 50, 80 }, progress.OrderBy(p => p));
+            lock (reported) progress = reported.OrderBy(p => p).ToArray();
+            return error;
         }
 
         [Fact]
-        public void DeletingAMissingProfileAnswersFalseAndKeepsTheOthers()
+        public void DeleteWorkerRemovesTheProfileKey()
+        {
+            string kept = AddProfile("Kept", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
+            string deleted = AddProfile("Gone", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
+            int[] progress;
+
+            Exception error = RunDelWorker(
+                new NetworkDto { RegAddress = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + Profiles + "\\" + deleted }, out progress);
+
+            Assert.Null(error);
+            Assert.False(Exists(deleted));
+            Assert.True(Exists(kept));
+            Assert.Equal(new[] { 0, 50, 80 }, progress);
+        }
+
+        [Fact]
+        public void FailedDeleteEndsTheWorkerWithAnErrorBeforeTheRestart()
         {
             string kept = AddProfile("Kept", "", NetworkDto.NETWORK_CATEGORY_PUBLIC, DateTime.Today, DateTime.Today);
             var missing = new NetworkDto
             {
                 RegAddress = @"HKEY_LOCAL_MACHINE\SOFTWARE\" + Profiles + "\\{" + Guid.NewGuid().ToString().ToUpperInvariant() + "}"
             };
+            int[] progress;
 
             Assert.False(RegistryServices.deleteNetworkProfile(missing));
+            Assert.NotNull(RunDelWorker(missing, out progress));
+            Assert.Equal(new[] { 0 }, progress);
             Assert.True(Exists(kept));
         }
     }

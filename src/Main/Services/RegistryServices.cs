@@ -23,6 +23,7 @@ namespace NetworkChanger2.Main.Services
             if (profileHive == null)
             {
                 Console.WriteLine("KO");
+                return new List<NetworkDto>();
             }
             IList <NetworkDto> networksProfiles = new List<NetworkDto>();
             foreach (string regAddress in profileHive.GetSubKeyNames())
@@ -41,9 +42,11 @@ namespace NetworkChanger2.Main.Services
                 // converts to DateTime.
                 network.DateLastConnected = DateUtils.SystemDateToDate((byte[])networkKey.GetValue("DateLastConnected"));
                 network.DateCreated = DateUtils.SystemDateToDate((byte[])networkKey.GetValue("DateCreated"));
+                networkKey.Close();
 
                 networksProfiles.Add(network);
             }
+            profileHive.Close();
             return networksProfiles
                 .OrderByDescending(x => x.DateLastConnected)
                 .ToList();

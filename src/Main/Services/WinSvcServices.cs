@@ -51,6 +51,10 @@ namespace NetworkChanger2.Main.Services
             {
                 Console.WriteLine("Erreur lors du démarrage du service {0}", serviceName);
             }
+            finally
+            {
+                sc.Dispose();
+            }
         }
 
         /// <summary>
@@ -69,6 +73,10 @@ namespace NetworkChanger2.Main.Services
             catch (Exception)
             {
                 Console.WriteLine("Erreur lors de l'arrêt du service {0}", serviceName);
+            }
+            finally
+            {
+                sc.Dispose();
             }
         }
 
@@ -97,6 +105,10 @@ namespace NetworkChanger2.Main.Services
             catch (Exception)
             {
                 Console.WriteLine("Erreur lors du redémarrage du service {0}", serviceName);
+            }
+            finally
+            {
+                sc.Dispose();
             }
         }
 
