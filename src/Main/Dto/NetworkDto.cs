@@ -1,20 +1,68 @@
+using NetworkChanger2.Main.Services;
 using System;
+using System.Linq;
 
 namespace NetworkChanger2.Main.Dto
 {
     public partial class NetworkDto
     {
+        private string guid;
+
+        public string GUID
+        {
+            get { return guid; }
+
+            set
+            {
+                // A braced GUID is 38 characters: 36 for the GUID itself plus the two braces. A
+                // null value throws here instead of being stored.
+                if (value.Contains("{") == false ||
+                    value.Contains("}") == false ||
+                    value.Length != 38)
+                {
+                    throw new Exception("Not a valid GUID value");
+                }
+                guid = value;
+            }
+        }
+
+        public int Category { get; set; }
+
+        public int NameType { get; set; }
+
+        public DateTime GetLastConnectedDate()
+        {
+            return DateLastConnected;
+        }
+
+        private DateTime DateLastConnectedSet;
+
         /// <summary>
-        /// These values are written directly to the registry Category value: 1 is private, 0 is
-        /// public.
+        /// These values double as the slider positions: 0 means public and 1 means private.
         /// </summary>
-        public const int CATEGORY_PRIV = 1;
-        public const int CATEGORY_PUBL = 0;
+        public const int NETWORK_CATEGORY_PUBLIC = 0;
+
+        public const int NETWORK_CATEGORY_PRIVATE = 1;
+
+        public string ProfileName { get; set; }
+
+        public string Description { get; set; }
 
 
-        /// <summary>
-        /// Full key path including the HKEY_LOCAL_MACHINE prefix, as returned by RegistryKey.Name.
-        /// </summary>
-        public string RegAddress { get; set; }
+
+        public DateTime DateCreated { get; set; }
+
+        public DateTime DateLastConnected
+        {
+            get { return DateLastConnectedSet; }
+            // The date is stored with DateTimeKind.Local whatever kind was passed in.
+            set
+            {
+                // milliseconds are dropped
+                DateLastConnectedSet = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, DateTimeKind.Local);
+            }
+        }
+
+       
     }
 }
