@@ -104,9 +104,8 @@ namespace NetworkChanger2
         {
             // The percentage is 0 to 100 for the bar, and the same value is divided by 100 for the
             // taskbar, so 50 gives 0.5.
-            progressBar.Value = (double)short.Parse(e.ProgressPercentage
-                                                     .ToString());
-            this.taskBarItemInfo.ProgressValue = (short.Parse(e.ProgressPercentage.ToString())) / 100.0;
+            progressBar.Value = e.ProgressPercentage;
+            this.taskBarItemInfo.ProgressValue = e.ProgressPercentage / 100.0;
         }
 
         /// <summary>
@@ -140,39 +139,38 @@ namespace NetworkChanger2
         {
 
             Console.WriteLine(e.NameSender);
-            if (e.isThat(this.networkList, "SelectionChanged"))
+            if (e.isThat(this.networkList, SimpleEventObj.EV_SELCHANGED))
             {
                 ListBox l = (ListBox)sender;
 
-                NetworkDto networkProfile = ((NetworkDto)l.SelectedItem);
+                NetworkDto networkProfile = (NetworkDto)l.SelectedItem;
                 if (networkProfile != null)
                 {
                     // selectedProfil must be set before the profile is displayed, because
                     // displaying it moves the slider, and the slider handler compares against
                     // selectedProfil.
-                    selectedProfil = (NetworkDto)l.SelectedItem;
-                    PresentNetworkProfil((NetworkDto)l.SelectedItem);
+                    selectedProfil = networkProfile;
+                    PresentNetworkProfil(networkProfile);
                 }
             }
             // delete button event
-            else if (e.isThat(this.delButton, "Click"))
+            else if (e.isThat(this.delButton, SimpleEventObj.EV_CLICK))
             {
-                var item = selectedProfil;
-                if (item != null)
+                if (selectedProfil != null)
                 {
-                    this.DeleteItem(item);
+                    this.DeleteItem(selectedProfil);
                 }
             }
-            else if (e.isThat(this.modButton, "Click")
-                || e.isThat(this.networkList, "MouseDoubleClick")
-                || e.isThat(this.networkIdCard, "MouseDoubleClick"))
+            else if (e.isThat(this.modButton, SimpleEventObj.EV_CLICK)
+                || e.isThat(this.networkList, SimpleEventObj.EV_DBLCLICK)
+                || e.isThat(this.networkIdCard, SimpleEventObj.EV_DBLCLICK))
             {
                 if (selectedProfil != null)
                 {
                     ShowModifForm();
                 }
             }
-            else if (e.isThat(this.fendefenLink.Name, "Click"))
+            else if (e.isThat(this.fendefenLink.Name, SimpleEventObj.EV_CLICK))
             {
                 Process.Start(fendefenLink.NavigateUri.AbsoluteUri);
             }
@@ -218,7 +216,6 @@ namespace NetworkChanger2
 
         private void Slider_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            var value = networkChanger.Value;
             Slider s = (Slider)sender;
             // The slider is snapped to 0 or 1, so a value of 0.6 becomes 1. Setting Value inside
             // its own handler raises the handler again, and the category check stops that second
@@ -273,8 +270,7 @@ namespace NetworkChanger2
         /// <param name="e"></param>
         private void RefreshListOnF5(KeyEventArgs e)
         {
-            Key k = e.Key;
-            if (k.Equals(Key.F5))
+            if (e.Key == Key.F5)
             {
                 this.InitNetwork();
             }

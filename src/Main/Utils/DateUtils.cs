@@ -12,7 +12,7 @@ namespace NetworkChanger2.Main.Utils
         { 
         // Each byte becomes two hex digits. Fields are 16-bit little-endian words, so the input
         // needs at least 14 bytes.
-        string nums = string.Join("", systemDate.Select(i => string.Format("{0:x2}", i)).ToArray());
+        string nums = string.Join("", systemDate.Select(i => string.Format("{0:x2}", i)));
             int year = getIntFrom4hex(nums.Substring(0, 4));
             int month = getIntFrom4hex(nums.Substring(4, 4));
             // The skipped 4 hex digits are the word at byte offset 4. The day is the word at byte

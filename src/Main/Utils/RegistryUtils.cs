@@ -10,13 +10,11 @@ namespace NetworkChanger2.Main.Utils
         /// <summary>
         /// Remove the HKEY_LOCAL_MACHINE prefix from a registry address.
         /// </summary>
-        public static string normalizeRegistryAddress(string registryAddresse)
+        public static string normalizeRegistryAddress(string registryAddress)
         {
-            string workString = registryAddresse;
             // Every occurrence of the prefix is removed, but only when it is followed by a
             // backslash.
-            workString = workString.Replace("HKEY_LOCAL_MACHINE\\", "");
-            return workString;
+            return registryAddress.Replace("HKEY_LOCAL_MACHINE\\", "");
         }
 
         /// <summary>
