@@ -35,7 +35,7 @@ namespace NetworkChanger2.Main.Dto
             return DateLastConnected;
         }
 
-        private DateTime DateLastConnectedSet;
+        private DateTime dateLastConnected;
 
         /// <summary>
         /// These values double as the slider positions: 0 means public and 1 means private.
@@ -54,12 +54,12 @@ namespace NetworkChanger2.Main.Dto
 
         public DateTime DateLastConnected
         {
-            get { return DateLastConnectedSet; }
+            get { return dateLastConnected; }
             // The date is stored with DateTimeKind.Local whatever kind was passed in.
             set
             {
                 // milliseconds are dropped
-                DateLastConnectedSet = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, DateTimeKind.Local);
+                dateLastConnected = new DateTime(value.Year, value.Month, value.Day, value.Hour, value.Minute, value.Second, DateTimeKind.Local);
             }
         }
 

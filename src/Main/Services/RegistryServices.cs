@@ -91,7 +91,7 @@ namespace NetworkChanger2.Main.Services
         /// Returns false on any failure instead of throwing, including lack of administrator
         /// rights.
         /// </summary>
-        internal static bool deleteNetworkProfile(NetworkDto Network)
+        internal static bool deleteNetworkProfile(NetworkDto network)
         {
             string baseAddress = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\NetworkList\Profiles";
             RegistryKey profileHive = null;
@@ -101,7 +101,7 @@ namespace NetworkChanger2.Main.Services
                 // Removes the base path so that only the profile's own subkey name, relative to
                 // Profiles, is deleted with all its children.
                 profileHive.DeleteSubKeyTree(
-                        RegistryUtils.normalizeRegistryAddress(Network.RegAddress)
+                        RegistryUtils.normalizeRegistryAddress(network.RegAddress)
                         .Replace(baseAddress+"\\",""));
                 profileHive.Close();
             } catch (Exception)

@@ -89,15 +89,15 @@ namespace NetworkChanger2.Main.Services
             {
                 // Start and stop share one time budget: if the timeout is 5000 ms and stopping
                 // takes 1200 ms, starting gets the remaining 3800 ms.
-                int millisec1 = Environment.TickCount;
+                int startTicks = Environment.TickCount;
                 TimeSpan timeout = TimeSpan.FromMilliseconds(timeoutMs);
 
                 sc.Stop(); // we want to stop the service...
                 sc.WaitForStatus(ServiceControllerStatus.Stopped, timeout); // ...and wait until it is stopped.
 
                 // count the rest of the timeout
-                int millisec2 = Environment.TickCount;
-                timeout = TimeSpan.FromMilliseconds(timeoutMs - (millisec2 - millisec1));
+                int stoppedTicks = Environment.TickCount;
+                timeout = TimeSpan.FromMilliseconds(timeoutMs - (stoppedTicks - startTicks));
 
                 sc.Start();
                 sc.WaitForStatus(ServiceControllerStatus.Running, timeout); // start the service again and wait until its running
